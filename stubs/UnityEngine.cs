@@ -39,7 +39,7 @@ namespace UnityEngine
 
 		public T AddComponent<T> () where T : MonoBehaviour, new ()
 		{
-			var component = new T { name = name };
+			var component = new T ();
 			components.Add (component);
 			return component;
 		}

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using FYAntiAddiction;
-using FYBase;
 using UnityEngine;
 using Xunit;
 
