@@ -25,8 +25,7 @@ namespace FYAntiAddiction
 			var json = FYSDKJsonMapper.ToObject (infoJson);
 			var status = json ["status"].ToString ();
 
-			// Only the exact string "0" counts as a pass; any other value, including a numeric 0
-			// in the JSON, reports false.
+			// Only a status whose text is "0" counts as a pass; any other value reports false.
 			if ("0".Equals (status)) {
 				if (FYAntiAddictionBridge.Instance.FYANAntiAddictionCallback != null)
 					FYAntiAddictionBridge.Instance.FYANAntiAddictionCallback (true);
